@@ -1,4 +1,4 @@
-// The host's part: builds the Dash scene and plays it from typed keys.
+// The host: builds the Dash scene and plays it from typed keys.
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -29,7 +29,7 @@ public static class DashScene
 
     static GameObject Make(string tag = "Untagged", float width = 0, float x = 0, float y = 0, bool live = true)
     {
-        var o = new GameObject { tag = tag, transform = new() { position = new(x, y) } };
+        var o = new GameObject { tag = tag, transform = { position = new(x, y) } };
         if (!live)
             Engine.scene.Remove(o);
         if (width > 0)

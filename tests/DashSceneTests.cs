@@ -13,7 +13,7 @@ public class DashSceneTests
 
     static string Play(int frames, bool space = false) => Enumerable.Repeat(space, frames).Select(DashScene.Frame).ToList()[^1];
 
-    // As Unity's physics would: the first object of a tag leaves, or enters, the others.
+    // As Unity's physics would: the first object of a tag leaves, or enters, the rest.
     static void Touch(string byTag, string message = "OnTriggerExit2D") =>
         Engine.scene.FindAll(o => o != null).ForEach(o => o.SendMessage(message, Engine.scene.Find(b => b.tag == byTag).GetComponent<Collider2D>()));
 
@@ -22,7 +22,7 @@ public class DashSceneTests
     {
         Assert.Contains("force 5 |", Play(1, true));
         Assert.Contains("force 0 |", Play(1, true));
-        Assert.Contains("force 25 | Player 0,0 | Platform -6.25,-1 |", Play(23, true)); // in the air, the first platform gone by
+        Assert.Contains("force 25 | Player 0,0 | Platform -6.25,-1 |", Play(23, true)); // in the air from 1 s
     }
 
     [Fact]

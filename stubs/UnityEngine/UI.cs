@@ -1,4 +1,4 @@
-// Stands in for Unity's UI: a Text holds its text.
+// Stands in for Unity's UI text.
 namespace UnityEngine.UI;
 
 public class Text : Component

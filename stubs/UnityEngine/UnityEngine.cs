@@ -16,7 +16,7 @@ public class Object
 
     public static GameObject Instantiate(GameObject original, Vector3? position = null, Quaternion rotation = default)
     {
-        var clone = new GameObject { tag = original.tag, layer = original.layer, transform = new() { position = position ?? original.transform.position } };
+        var clone = new GameObject { tag = original.tag, layer = original.layer, transform = { position = position ?? original.transform.position } };
         original.components.ForEach(c => clone.Add((Component)c.MemberwiseClone()));
         return clone;
     }
