@@ -14,8 +14,11 @@ public class DashSceneTests
     static string Play(int frames, bool space = false) => Enumerable.Repeat(space, frames).Select(DashScene.Frame).ToList()[^1];
 
     // As Unity's physics would: the first object of a tag leaves, or enters, the rest.
-    static void Touch(string byTag, string message = "OnTriggerExit2D") =>
-        Engine.scene.FindAll(o => o != null).ForEach(o => o.SendMessage(message, Engine.scene.Find(b => b.tag == byTag).GetComponent<Collider2D>()));
+    static void Touch(string byTag, string message = "OnTriggerExit2D")
+    {
+        var by = Engine.scene.Find(o => o.tag == byTag).GetComponent<Collider2D>();
+        Engine.scene.FindAll(o => o != null).ForEach(o => o.SendMessage(message, by));
+    }
 
     [Fact]
     public void SpaceJumpsAndPushesHarderInTheAir()
