@@ -31,6 +31,6 @@ public class SpawnPlatforms : MonoBehaviour
         Vector2 spawnPosition = originPosition.transform.position;
         spawnPosition.y = Random.Range(verticalMin, verticalMax); // Set Y a random value to randomize spawned platform position
 
-        Instantiate(platform, (Vector3) spawnPosition, Quaternion.identity);
+        Instantiate(platform, spawnPosition, Quaternion.identity);
     }
 }
